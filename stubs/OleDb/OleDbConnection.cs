@@ -24,12 +24,12 @@ namespace System.Data.OleDb
         /// </summary>
         public void Open()
         {
-            _TableNames = new List<string>();
-            ReadWorkbook(_ConnectionString, reader => {
+            _TableNames = ReadWorkbook(_ConnectionString, reader => {
+                List<string> names = new List<string>();
                 do {
-                    _TableNames.Add(TableName(reader.Name));
+                    names.Add(TableName(reader.Name));
                 } while (reader.NextResult());
-                return 0;
+                return names;
             });
         }
 
