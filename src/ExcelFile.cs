@@ -100,12 +100,13 @@ namespace ExcelFileBO
                         
             try {
 
-                OleDbConnection objConn = new OleDbConnection(this.ConnectionString);
+                using (OleDbConnection objConn = new OleDbConnection(this.ConnectionString)) {
                 objConn.Open();
                 // Each sheet comes back as a table row whose TABLE_NAME is the name to pass to
                 // GetWorkSheetByName.
                 schemaTable = objConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
                 objConn.Close();
+                }
 
                 WorkSheets wsList = new WorkSheets();
                 // With no rows, ExcelWorkSheets is left null rather than set to an empty

@@ -9,7 +9,7 @@ using ExcelDataReader;
 
 namespace System.Data.OleDb
 {
-    public class OleDbConnection
+    public class OleDbConnection : IDisposable
     {
         private string _ConnectionString;
         private List<string> _TableNames;
@@ -36,6 +36,11 @@ namespace System.Data.OleDb
         public void Close()
         {
             _TableNames = null;
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
 
         /// <summary>
