@@ -13,24 +13,22 @@ namespace ExcelFileBO
     /// </summary>
     public class ExcelFile
     {
-        /// <summary>
-        /// Built fresh on every read from Path and FileName, so setting either after construction
-        /// changes which file later queries open.
-        /// </summary>
-        private string _ConnectionString;
         private string _ErrorMessage;
         private WorkSheets _ExcelWorkSheets;
         private string _FileName;
         private string _FileType;
         private string _Path;
 
+        /// <summary>
+        /// Built fresh on every read from Path and FileName, so setting either after construction
+        /// changes which file later queries open.
+        /// </summary>
         private string ConnectionString
         {
             get {
                 // Path and FileName are joined with nothing between them, so Path must already end
                 // with a directory separator.
-                _ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + this.Path + this.FileName + ";Extended Properties=Excel 8.0;";
-            return _ConnectionString;
+                return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + this.Path + this.FileName + ";Extended Properties=Excel 8.0;";
             }
         }
         public string ErrorMessage
