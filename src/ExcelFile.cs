@@ -111,8 +111,8 @@ namespace ExcelFileBO
                 // collection.
                 if (schemaTable.Rows.Count > 0) {
                     // The index is a short, so more than 32767 schema rows would overflow it.
-                    for (i = ((short)(0)); i <= schemaTable.Rows.Count - 1; i++) {
-                      wsList.add(new WorkSheet((schemaTable.Rows[i]["TABLE_NAME"]).ToString()));
+                    for (i = 0; i <= schemaTable.Rows.Count - 1; i++) {
+                      wsList.add(new WorkSheet(schemaTable.Rows[i]["TABLE_NAME"].ToString()));
                     }
                 _ExcelWorkSheets = wsList;
                 }
